@@ -23,6 +23,11 @@ public class CashTan : MonoBehaviour
         }
     }
 
+    void RestartTag ()
+    {
+        tag = "Untagged";
+    }
+
     void ApplyDamage (int damage)
     {
         HP -= damage;

@@ -35,6 +35,11 @@ public class DogBehavior : MonoBehaviour
         enemyCol.SendMessage ("Death", damageForEnemy);
     }
 
+    void RestartTag ()
+    {
+        tag = "Untagged";
+    }
+
     void ApplyDamage (int amount)
     {
         HP -= amount;

@@ -1,0 +1,4 @@
+public static class Achivements
+{
+    public const string leaderBoard = "placeholder";
+}

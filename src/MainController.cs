@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MainController : MonoBehaviour
+{
+    public int allEnemiesCreated;
+}

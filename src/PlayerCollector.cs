@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerCollector : MonoBehaviour
+{
+    public int allCollectedScoreForDeathMatch;
+}

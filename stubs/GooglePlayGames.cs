@@ -1,0 +1,2 @@
+// Stand-in for the Google Play Games plug-in.
+namespace GooglePlayGames { }
