@@ -17,7 +17,7 @@ public static class Level
 
     public static void Build ()
     {
-        Application.loadedLevel = 1;
+        Application.LoadLevel (1);
         Application.loadedLevelName = "DeathMatch";
         goal = new GameObject ().AddComponent<GameOver> ();
         goal.informator = goal.gameObject.AddComponent<GUIText> ();

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: what the scripts call, and a frame loop.
+// Stand-in for the Unity engine: what the scripts call, and the host's frame loop (Frames).
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -56,7 +56,6 @@ public class GameObject
 
     public static GameObject FindGameObjectWithTag (string tag) => scene.Find (o => o.tag == tag);
 
-    // The host's frame loop.
     public static void Frames (int seconds)
     {
         while (seconds-- > 0) {

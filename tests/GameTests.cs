@@ -5,12 +5,14 @@ using static UnityEngine.GameObject;
 
 public class GameTests
 {
-    public GameTests () { scene.Clear (); Build (); }
+    public GameTests () => Build ();
 
     [Fact]
     public void CashTanSpawnsCash ()
     {
-        Frames (53);
+        Frames (26);
+        Assert.Equal (4, scene.Count);
+        Frames (27);
         scene[5].SendMessage ("AddScore");
         Frames (1);
         Assert.Equal (5, scene.Count);
