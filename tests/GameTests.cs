@@ -22,7 +22,7 @@ public class GameTests
     [Fact]
     public void BoundaryAndDestroyScene ()
     {
-        var boundary = new GameObject ().AddComponent<DestroyByBou7ndary> ();
+        var boundary = new GameObject ().AddComponent<DestroyByBoundary> ();
         boundary.gameObject.AddComponent<DestroyScene> ().sleep = 3;
         Enters (boundary, "Weapons");
         Enters (boundary, "Enemy");

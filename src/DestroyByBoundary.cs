@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class DestroyByBou7ndary : MonoBehaviour
+public class DestroyByBoundary : MonoBehaviour
 {
     void OnTriggerEnter2D (Collider2D other)
     {
